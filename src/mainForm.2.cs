@@ -4,8 +4,6 @@ using System.Net.Sockets;
 using System.Resources;
 using System.Windows.Forms;
 using System.IO.Ports;
-using SendTools;
-using MiroTor.Configuration;
 using MiroTor.ServerConnection;
 using MiroTor.DeviceConfiguration;
 using MiroTor.PositionRelatedReport;

@@ -1,0 +1,7 @@
+namespace MiroTor.AlarmSettings
+{
+    public class GTBZA : CommandPage
+    {
+        public GTBZA() : base("GTBZA", "Buzzer Alarm", 1) { }
+    }
+}

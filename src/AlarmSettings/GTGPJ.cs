@@ -1,0 +1,7 @@
+namespace MiroTor.AlarmSettings
+{
+    public class GTGPJ : CommandPage
+    {
+        public GTGPJ() : base("GTGPJ", "GPS Jamming Alarm", 1) { }
+    }
+}

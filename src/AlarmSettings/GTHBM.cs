@@ -1,0 +1,7 @@
+namespace MiroTor.AlarmSettings
+{
+    public class GTHBM : CommandPage
+    {
+        public GTHBM() : base("GTHBM", "Driving Behavior Monitoring", 1) { }
+    }
+}

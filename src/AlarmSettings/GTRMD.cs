@@ -1,0 +1,7 @@
+namespace MiroTor.AlarmSettings
+{
+    public class GTRMD : CommandPage
+    {
+        public GTRMD() : base("GTRMD", "Roaming Alarm", 1) { }
+    }
+}

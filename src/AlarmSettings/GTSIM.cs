@@ -1,0 +1,7 @@
+namespace MiroTor.AlarmSettings
+{
+    public class GTSIM : CommandPage
+    {
+        public GTSIM() : base("GTSIM", "Binding SIM Card", 1) { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace MiroTor.AlarmSettings
+{
+    public class GTSOS : CommandPage
+    {
+        public GTSOS() : base("GTSOS", "SOS Alarm", 1) { }
+    }
+}

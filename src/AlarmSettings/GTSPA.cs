@@ -1,0 +1,7 @@
+namespace MiroTor.AlarmSettings
+{
+    public class GTSPA : CommandPage
+    {
+        public GTSPA() : base("GTSPA", "Overspeed Alarm", 1) { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace MiroTor.AlarmSettings
+{
+    public class GTSPD : CommandPage
+    {
+        public GTSPD() : base("GTSPD", "Speed Alarm", 1) { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace MiroTor.AlarmSettings
+{
+    public class GTSSR : CommandPage
+    {
+        public GTSSR() : base("GTSSR", "Motion Detection", 1) { }
+    }
+}

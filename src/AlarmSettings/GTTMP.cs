@@ -1,0 +1,7 @@
+namespace MiroTor.AlarmSettings
+{
+    public class GTTMP : CommandPage
+    {
+        public GTTMP() : base("GTTMP", "Temperature Alarm", 8) { }
+    }
+}

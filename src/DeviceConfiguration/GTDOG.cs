@@ -1,0 +1,7 @@
+namespace MiroTor.DeviceConfiguration
+{
+    public class GTDOG : CommandPage
+    {
+        public GTDOG() : base("GTDOG", "Software Protocol Watchdog", 1) { }
+    }
+}

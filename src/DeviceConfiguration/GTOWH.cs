@@ -1,0 +1,7 @@
+namespace MiroTor.DeviceConfiguration
+{
+    public class GTOWH : CommandPage
+    {
+        public GTOWH() : base("GTOWH", "Outside Working Hours", 1) { }
+    }
+}

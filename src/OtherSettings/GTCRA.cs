@@ -1,0 +1,7 @@
+namespace MiroTor.OtherSettings
+{
+    public class GTCRA : CommandPage
+    {
+        public GTCRA() : base("GTCRA", "Crash Alarm", 1) { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace MiroTor.OtherSettings
+{
+    public class GTDAT : CommandPage
+    {
+        public GTDAT() : base("GTDAT", "Data Transfer", 1) { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace MiroTor.OtherSettings
+{
+    public class GTUDF : CommandPage
+    {
+        public GTUDF() : base("GTUDF", "User Defined Function", 32) { }
+    }
+}

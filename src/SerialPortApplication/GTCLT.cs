@@ -1,0 +1,7 @@
+namespace MiroTor.SerialPortApplication
+{
+    public class GTCLT : CommandPage
+    {
+        public GTCLT() : base("GTCLT", "CANBUS Alarm", 20) { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace MiroTor.SerialPortApplication
+{
+    public class GTCMS : CommandPage
+    {
+        public GTCMS() : base("GTCMS", "Camera Settings", 1) { }
+    }
+}

@@ -1,0 +1,7 @@
+namespace MiroTor.SerialPortApplication
+{
+    public class GTEFS : CommandPage
+    {
+        public GTEFS() : base("GTEFS", "External Digital Fuel Sensor", 1) { }
+    }
+}

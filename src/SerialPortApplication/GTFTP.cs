@@ -1,0 +1,7 @@
+namespace MiroTor.SerialPortApplication
+{
+    public class GTFTP : CommandPage
+    {
+        public GTFTP() : base("GTFTP", "FTP Server Settings", 1) { }
+    }
+}
