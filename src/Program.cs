@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 namespace MiroTor
 {
-    static class Program
+    public static class Program
     {
         public const string DEVICE_NAME = "GV350";
         public const string TITLE = " Manage Tool";
