@@ -95,13 +95,22 @@ namespace MiroTor
         {
             parts[Index] = TB_PARAMETERS.Text;
             Program.mainform.CommandTextList[command] = GetCommandTextList();
-            Program.mainform.TB_SEND_MAINFORM.Text = GetCommandText(Index);
+            ShowCommandText();
         }
 
         private void IndexChanged(object sender, EventArgs e)
         {
             TB_PARAMETERS.Text = parts[Index];
-            Program.mainform.TB_SEND_MAINFORM.Text = GetCommandText(Index);
+            ShowCommandText();
+        }
+
+        /// <summary>Puts the part shown in the send box, when this page is the one shown.</summary>
+        private void ShowCommandText()
+        {
+            if (Parent == Program.mainform.panel5)
+            {
+                Program.mainform.TB_SEND_MAINFORM.Text = GetCommandText(Index);
+            }
         }
 
         private string GetCommandTextList()

@@ -102,7 +102,7 @@ namespace MiroTor.OtherSettings
             Program.mainform.CommandTextList["GTFVR"] = string.Format("AT+GTFVR={0},{1},{2:X16},{3:X16},{4:X8},{5:X8},{6:X8},{7:X8},FFFF$",
                 Program.password, TB_VERSION_GTFVR.Text, Program.command_mask_high, Program.command_mask_low,
                 Program.geo_mask, Program.peo_mask, Program.stocmd_mask, Program.group_mask);
-            if (sender != null)
+            if (Parent == Program.mainform.panel5)
             {
                 Program.mainform.TB_SEND_MAINFORM.Text = Program.mainform.CommandTextList["GTFVR"];
             }

@@ -113,7 +113,11 @@ namespace MiroTor.ServerConnection
         private void CommandTextChanged(object sender, EventArgs e)
         {
             Program.mainform.CommandTextList[command] = GetCommandText();
-            Program.mainform.TB_SEND_MAINFORM.Text = Program.mainform.CommandTextList[command];
+            // A page changed by its mirror while another is shown leaves the send box alone.
+            if (Parent == Program.mainform.panel5)
+            {
+                Program.mainform.TB_SEND_MAINFORM.Text = Program.mainform.CommandTextList[command];
+            }
             if (ucNotify_Event != null)
             {
                 ucNotify_Event(this, e);

@@ -105,7 +105,7 @@ def main():
     signal.signal(signal.SIGTERM, stop)
     signal.signal(signal.SIGINT, stop)
     signal.signal(signal.SIGCONT, lambda signum, frame: termios.tcflush(master, termios.TCIFLUSH))
-    print("device stand-in on %s (%s)" % (args.port, os.ttyname(slave)), flush=True)
+    print("device stand-in on %s (%s), pid %d" % (args.port, os.ttyname(slave), os.getpid()), file=sys.stderr, flush=True)
 
     device = Device(args)
     pending = b""
