@@ -186,5 +186,55 @@ namespace MiroTor.Tests
                 Assert.Equal(new[] { "Finished to read all the configuration" }, h.Messages);
             }
         }
+
+        [Fact]
+        public void ReplyIsReadOnlyOnceItEndsInCrLf()
+        {
+            using (ScriptedPort port = new ScriptedPort())
+            using (Harness h = new Harness())
+            {
+                h.Connect(port.Name);
+                h.Form.AddCMD_toQueue("AT+IDVER", "Ask protocol version", CommandType.SingleCommand, false, 3000);
+                h.Call("CommandSend", new object[] { null });
+                port.Write("AT+IDVER\r\nProtocol_Version:P9\r\nOK");
+                h.Pump(300);
+                Assert.NotNull(h.Field<ATCOMMAND>("Executing_CMD"));
+                port.Write("\r\n");
+                h.Pump(300);
+                Assert.Null(h.Field<ATCOMMAND>("Executing_CMD"));
+                Assert.Equal("P9", Program.protocol_version);
+            }
+        }
+
+        [Fact]
+        public void ImeiStepNeedsItsSpacedOkAndTheReadParsesItsOwnLine()
+        {
+            using (ScriptedPort port = new ScriptedPort())
+            using (Harness h = new Harness())
+            {
+                h.Connect(port.Name);
+                h.Call("LL_GTBSI_LinkClicked");
+                h.Form.AddCMD_toQueue("AT+GTBSI?\"gv350\"", "Read GTBSI", CommandType.ComplexCommand, false, 3000);
+                h.Call("CommandSend", new object[] { null });
+                ATCOMMAND c = h.Field<ATCOMMAND>("Executing_CMD");
+                c.Step = CommandStep.ReadIMEI;
+                c.current_command = "AT+QFCT=0217";
+                h.Field<Timer>("Timeout_Timer").Interval = 10000;
+                port.Write("AT+QFCT=0217\r\npIMEI:\"123456789012345\"\r\nOK\r\n");
+                h.Pump(300);
+                Assert.Equal(CommandStep.ReadIMEI, c.Step);
+                port.Write("  OK\r\n");
+                h.Pump(300);
+                Assert.Equal(CommandStep.ExecutingCMD, c.Step);
+                Assert.Equal("123456789012345", Program.imei);
+
+                port.Write("AT+GTBSI?\"gv350\"\r\n+GTSRI:GV350,gv350,9,9,9,9,9,9,9,9,9,9,9,FFFF$\r\n+GTBSI:GV350,gv350,apn,user,pass,FFFF$\r\nOK\r\n");
+                h.Pump(300);
+                Assert.Equal(CommandStep.GotoSleep, c.Step);
+                Assert.Equal("apn", h.Form.bsi.TB_APN_GTBSI.Text);
+                Assert.Equal("pass", h.Form.bsi.TB_PASSWORD_GTBSI.Text);
+                Assert.Equal("", h.Form.sri.TB_MAINIP_GTSRI.Text);
+            }
+        }
     }
 }

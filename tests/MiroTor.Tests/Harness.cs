@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
+using System.Text;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -92,9 +94,9 @@ namespace MiroTor.Tests
         }
 
         /// <summary>Opens the port on the stand-in through the toolbar's Connect.</summary>
-        public void Connect()
+        public void Connect(string port = null)
         {
-            Form.sp.PortName = Port;
+            Form.sp.PortName = port ?? Port;
             Call("TSB_CONNECT_MAINFORM_Click");
         }
 
@@ -174,11 +176,43 @@ namespace MiroTor.Tests
         public void Dispose()
         {
             closer.Stop();
+            StopDevice();
             Form.Close();
             Form.Dispose();
-            StopDevice();
             Pump(50);
             Directory.Delete(Dir, true);
+        }
+    }
+
+    /// <summary>A pseudo-terminal whose far end the test writes itself.</summary>
+    public class ScriptedPort : IDisposable
+    {
+        [DllImport("libc")] private static extern int posix_openpt(int flags);
+        [DllImport("libc")] private static extern int grantpt(int fd);
+        [DllImport("libc")] private static extern int unlockpt(int fd);
+        [DllImport("libc")] private static extern IntPtr ptsname(int fd);
+        [DllImport("libc")] private static extern IntPtr write(int fd, byte[] buffer, IntPtr count);
+        [DllImport("libc")] private static extern int close(int fd);
+
+        private readonly int fd = posix_openpt(0x102); // O_RDWR | O_NOCTTY
+        public readonly string Name;
+
+        public ScriptedPort()
+        {
+            grantpt(fd);
+            unlockpt(fd);
+            Name = Marshal.PtrToStringAnsi(ptsname(fd));
+        }
+
+        public void Write(string text)
+        {
+            byte[] bytes = Encoding.ASCII.GetBytes(text);
+            write(fd, bytes, (IntPtr)bytes.Length);
+        }
+
+        public void Dispose()
+        {
+            close(fd);
         }
     }
 }
