@@ -35,6 +35,7 @@ namespace MiroTor
             NUD_BACKPORT = FormRows.Add(this, "Backup Server Port:", new AdvanceNumericUpDown(), 6);
             NUD_MAINPORT.Maximum = NUD_BACKPORT.Maximum = 65535;
             BTN_FINISH = FormRows.AddButton(this, "Finish", 180, 7, new EventHandler(BTN_FINISH_Click));
+            BTN_FINISH.Enabled = false;
             FormRows.AddButton(this, "Cancel", 290, 7, delegate { Close(); });
             Program.mainform.sp.DataReceived += new SerialDataReceivedEventHandler(sp_DataReceived);
             FormClosed += delegate { Program.mainform.sp.DataReceived -= new SerialDataReceivedEventHandler(sp_DataReceived); };
@@ -58,6 +59,7 @@ namespace MiroTor
             NUD_MAINPORT.Value = qss.NUD_MAINPORT_GTQSS.Value;
             TB_BACKIP.Text = qss.TB_BACKIP_GTQSS.Text;
             NUD_BACKPORT.Value = qss.NUD_BACKPORT_GTQSS.Value;
+            BTN_FINISH.Enabled = true;
         }
 
         private void BTN_FINISH_Click(object sender, EventArgs e)
