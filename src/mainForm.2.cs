@@ -102,6 +102,7 @@ namespace MiroTor
             CommandTextList.Add("GTTMP", "");
             CommandTextList.Add("GTGPJ", "");
             CommandTextList.Add("GTSIM", "");
+            CommandTextList.Add("GTMON", "");
             CommandTextList.Add("GTOUT", "");
             CommandTextList.Add("GTEPS", "");
             CommandTextList.Add("GTDIS", "");
@@ -219,7 +220,7 @@ namespace MiroTor
             GetUCList.Add("GTFFC", ffc);
 
 
-            //添加报警功能命令组  GTTOW,GTGEO,GTPEO,GTRMD,GTSPD,GTBZA,GTSPA,GTSOS,GTIDL,GTSSR,GTHBM,GTTMP,GTGPJ,GTSIM
+            //添加报警功能命令组  GTTOW,GTGEO,GTPEO,GTRMD,GTSPD,GTBZA,GTSPA,GTSOS,GTIDL,GTSSR,GTHBM,GTTMP,GTGPJ,GTSIM,GTMON
             tow = new GTTOW();
             tow.Dock = DockStyle.Fill;
             ReadCommandList.Add(tow, "AT+GTTOW?");
@@ -303,6 +304,12 @@ namespace MiroTor
             ReadCommandList.Add(sim, "AT+GTSIM?");
             ParseCommandTextList.Add(sim, new ParseAction(sim.ParseCommandText));
             GetUCList.Add("GTSIM", sim);
+
+            mon = new GTMON();
+            mon.Dock = DockStyle.Fill;
+            ReadCommandList.Add(mon, "AT+GTMON?");
+            ParseCommandTextList.Add(mon, new ParseAction(mon.ParseCommandText));
+            GetUCList.Add("GTMON", mon);
 
 
             //添加IO功能命令组  GTOUT,GTEPS,GTDIS,GTIOB,GTAIS

@@ -195,6 +195,13 @@ namespace MiroTor
             TB_SEND_MAINFORM.Text = CommandTextList["GTGPJ"];
         }
 
+        private void LL_GTMON_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            usercontrol = mon;
+            IsReadWriteEnabled();
+            TB_SEND_MAINFORM.Text = CommandTextList["GTMON"];
+        }
+
         private void LL_GTCMD_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             usercontrol = cmd;
@@ -1024,8 +1031,9 @@ namespace MiroTor
                     new GVMessageBox("Password is error", Program.DEVICE_NAME + " MessageBox", false).ShowDialog();
                     Executing_CMD = null;
                     // A password error drops every queued command, so the rest of a batch is not
-                    // sent.
+                    // sent, and ends a long operation as a disconnect does.
                     Queue_ATCs.Clear();
+                    operate_all_configuration = 0;
                 }
             }
         }

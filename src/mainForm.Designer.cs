@@ -72,6 +72,7 @@ namespace MiroTor
             this.xPanderPanel3 = new BSE.Windows.Forms.XPanderPanel();
             this.panel14 = new System.Windows.Forms.Panel();
             this.LL_GTGPJ = new System.Windows.Forms.LinkLabel();
+            this.LL_GTMON = new System.Windows.Forms.LinkLabel();
             this.LL_GTCRA = new System.Windows.Forms.LinkLabel();
             this.LL_GTGLM = new System.Windows.Forms.LinkLabel();
             this.LL_GTEPS = new System.Windows.Forms.LinkLabel();
@@ -895,6 +896,7 @@ namespace MiroTor
             // panel14
             // 
             this.panel14.AutoScroll = true;
+            this.panel14.Controls.Add(this.LL_GTMON);
             this.panel14.Controls.Add(this.LL_GTGPJ);
             this.panel14.Controls.Add(this.LL_GTCRA);
             this.panel14.Controls.Add(this.LL_GTGLM);
@@ -928,6 +930,17 @@ namespace MiroTor
             this.LL_GTGPJ.TabStop = true;
             this.LL_GTGPJ.Text = "GPS Jamming Alarm";
             this.LL_GTGPJ.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LL_GTGPJ_LinkClicked);
+            // 
+            // LL_GTMON
+            // 
+            this.LL_GTMON.AutoSize = true;
+            this.LL_GTMON.Location = new System.Drawing.Point(15, 525);
+            this.LL_GTMON.Name = "LL_GTMON";
+            this.LL_GTMON.Size = new System.Drawing.Size(108, 14);
+            this.LL_GTMON.TabIndex = 34;
+            this.LL_GTMON.TabStop = true;
+            this.LL_GTMON.Text = "Voice Monitoring";
+            this.LL_GTMON.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LL_GTMON_LinkClicked);
             // 
             // LL_GTCRA
             // 

@@ -125,6 +125,7 @@ namespace MiroTor
         public GTTMP tmp;//超温警报
         public GTGPJ gpj;//gps反向干扰侦测
         public GTSIM sim;//sim卡拔出警报
+        public GTMON mon;//语音监听
         //I/O应用
         public GTEPS eps;//外部供电电压警报
         public GTDIS dis;//输入开关值
@@ -292,6 +293,7 @@ namespace MiroTor
         private LinkLabel LL_GTCAN;
         private LinkLabel LL_GTCRA;
         private LinkLabel LL_GTGPJ;
+        private LinkLabel LL_GTMON;
         private LinkLabel LL_GTFVR;
         private ToolStripDropDownButton TSB_SAVEALL_MAINFORM;
         private ToolStripMenuItem saToolStripMenuItem;

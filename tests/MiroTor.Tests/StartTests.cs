@@ -15,7 +15,7 @@ namespace MiroTor.Tests
                 Panel panel5 = h.Form.panel5;
                 var links = h.Form.Controls.Find("xPanderPanelList1", true)[0].Controls.Cast<Control>()
                     .SelectMany(p => p.Controls[0].Controls.OfType<LinkLabel>()).Where(l => l.Name.StartsWith("LL_GT") && l.Visible).ToList();
-                Assert.Equal(52, links.Count);
+                Assert.Equal(53, links.Count);
                 foreach (LinkLabel link in links)
                 {
                     string name = link.Name.Substring(3);
