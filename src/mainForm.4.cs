@@ -553,16 +553,17 @@ namespace MiroTor
         }
 
         /// <summary>
-        /// Re-queues the selected commands. It reuses the same ATCOMMAND objects, so their ID and
-        /// text stay the same. Their state is reset and their send time restamped. Each gets a
-        /// fresh row, and Obj now points at that new row instead of the old one.
+        /// Re-queues the selected commands and starts the queue. It reuses the same ATCOMMAND
+        /// objects, so their ID and text stay the same. Their state is reset to not yet sent, as
+        /// CommandSend needs, and their send time restamped. Each gets a fresh row, and Obj now
+        /// points at that new row instead of the old one.
         /// </summary>
         private void Item1_Click(object sender, EventArgs e)//ReSend
         {
             foreach (ListViewItem item in LV_LOG_MAINFORM.SelectedItems)
             {
                 ATCOMMAND c =(ATCOMMAND)item.Tag;
-                c.CurrentState = CommandState.OK;
+                c.CurrentState = CommandState.None;
                 c.State = CommandState.Executing;
                 c.SendTime = DateTime.Now.ToString();
                 ListViewItem newitem = new ListViewItem(new string[] { c.ID.ToString(), c.Text, c.SendTime, c.Result });
@@ -571,6 +572,7 @@ namespace MiroTor
 
                 Queue_ATCs.Enqueue(c);
             }
+            CommandSend(null);
         }
 
         /// <summary>

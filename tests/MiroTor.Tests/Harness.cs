@@ -37,8 +37,11 @@ namespace MiroTor.Tests
                 File.WriteAllText(Path.Combine(Dir, "Config.ini"), "[Setting]\n" + settings);
             }
             Environment.CurrentDirectory = Dir;
+            // Mono's file dialogs start in the desktop folder and refuse to save where it is missing.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             Program.password = Program.oldpassword = "gv350";
             Program.software_version = Program.hardware_version = Program.protocol_version = Program.imei = "N/A";
+            Program.Cmdidx = 0;
             closer.Interval = 50;
             closer.Tick += CloseDialogs;
             closer.Start();
@@ -46,10 +49,44 @@ namespace MiroTor.Tests
             {
                 StartDevice(devicePassword);
             }
+            Start();
+        }
+
+        /// <summary>Starts the program in this harness's folder.</summary>
+        public void Start()
+        {
             Program.mainform = Form = new mainForm();
             Program.StartMonoPoll();
             Form.Show();
             Pump(200);
+        }
+
+        /// <summary>Closes the program and starts it again in the same folder.</summary>
+        public void Restart()
+        {
+            Form.Close();
+            Form.Dispose();
+            Start();
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c))
+                    yield return d;
+            }
+        }
+
+        /// <summary>Answers a file dialog with a path: types it as the file name and presses Save or Open.</summary>
+        public static void Choose(Form dialog, string path)
+        {
+            List<Control> all = All(dialog).ToList();
+            ComboBox name = all.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+            Button accept = all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open");
+            name.Text = path;
+            dialog.BeginInvoke(new Action(accept.PerformClick));
         }
 
         public string Port
