@@ -14,8 +14,6 @@ namespace MiroTor
         private readonly string command;
         private readonly string[] parts;
         private int rowTop = 36;
-        private Panel panel1;
-        private Label label1;
         protected CollapsableGroup collapsableGroup1;
         public AdvanceNumericUpDown NUD_INDEX;
         public TextBox TB_PARAMETERS;
@@ -47,11 +45,22 @@ namespace MiroTor
 
         private void InitializeComponent(string title)
         {
-            panel1 = new Panel();
-            label1 = new Label();
-            collapsableGroup1 = new CollapsableGroup();
+            collapsableGroup1 = LayOut(this, command, title);
             TB_PARAMETERS = new TextBox();
-            SuspendLayout();
+            TB_PARAMETERS.Size = new Size(560, 22);
+            AddField("Parameters:", TB_PARAMETERS);
+        }
+
+        /// <summary>
+        /// Lays a page out like GTPIN: the white header with its title and command name above a
+        /// "Basic Settings" group, which it returns.
+        /// </summary>
+        internal static CollapsableGroup LayOut(UserControl page, string command, string title)
+        {
+            Panel panel1 = new Panel();
+            Label label1 = new Label();
+            CollapsableGroup collapsableGroup1 = new CollapsableGroup();
+            page.SuspendLayout();
             panel1.BackColor = Color.White;
             panel1.Dock = DockStyle.Top;
             panel1.Size = new Size(785, 50);
@@ -63,18 +72,17 @@ namespace MiroTor
             collapsableGroup1.Caption = "Basic Settings";
             collapsableGroup1.CaptionBarBackColor = SystemColors.ControlDarkDark;
             collapsableGroup1.Dock = DockStyle.Top;
-            collapsableGroup1.Size = new Size(785, 120);
-            TB_PARAMETERS.Size = new Size(560, 22);
-            AddField("Parameters:", TB_PARAMETERS);
-            AutoScaleDimensions = new SizeF(8F, 14F);
-            AutoScaleMode = AutoScaleMode.Font;
-            Controls.Add(collapsableGroup1);
-            Controls.Add(panel1);
-            Font = new Font("Verdana", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            Margin = new Padding(4, 3, 4, 3);
-            Name = command;
-            Size = new Size(785, 450);
-            ResumeLayout(false);
+            collapsableGroup1.Size = new Size(785, 60);
+            page.AutoScaleDimensions = new SizeF(8F, 14F);
+            page.AutoScaleMode = AutoScaleMode.Font;
+            page.Controls.Add(collapsableGroup1);
+            page.Controls.Add(panel1);
+            page.Font = new Font("Verdana", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            page.Margin = new Padding(4, 3, 4, 3);
+            page.Name = command;
+            page.Size = new Size(785, 450);
+            page.ResumeLayout(false);
+            return collapsableGroup1;
         }
 
         /// <summary>Adds a labelled control as the next row of the Basic Settings group.</summary>

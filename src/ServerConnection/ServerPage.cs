@@ -25,32 +25,8 @@ namespace MiroTor.ServerConnection
         public ServerPage(string command, string title)
         {
             this.command = command;
-            Panel panel1 = new Panel();
-            Label label1 = new Label();
-            collapsableGroup1 = new CollapsableGroup();
-            SuspendLayout();
-            panel1.BackColor = Color.White;
-            panel1.Dock = DockStyle.Top;
-            panel1.Size = new Size(785, 50);
-            panel1.Controls.Add(label1);
-            label1.AutoSize = true;
-            label1.Font = new Font("Verdana", 9F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            label1.Location = new Point(18, 20);
-            label1.Text = title + " (AT+" + command + ")";
-            collapsableGroup1.Caption = "Basic Settings";
-            collapsableGroup1.CaptionBarBackColor = SystemColors.ControlDarkDark;
-            collapsableGroup1.Dock = DockStyle.Top;
-            collapsableGroup1.Size = new Size(785, 60);
-            AutoScaleDimensions = new SizeF(8F, 14F);
-            AutoScaleMode = AutoScaleMode.Font;
+            collapsableGroup1 = CommandPage.LayOut(this, command, title);
             AutoScroll = true;
-            Controls.Add(collapsableGroup1);
-            Controls.Add(panel1);
-            Font = new Font("Verdana", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            Margin = new Padding(4, 3, 4, 3);
-            Name = command;
-            Size = new Size(785, 450);
-            ResumeLayout(false);
         }
 
         /// <summary>Adds a field in two columns, left to right, then down.</summary>

@@ -25,6 +25,14 @@ namespace MiroTor.Tests
             h.WaitIdle();
         }
 
+        private static void SendApn(Harness h, string apn)
+        {
+            h.Call("LL_GTBSI_LinkClicked");
+            h.Form.bsi.TB_APN_GTBSI.Text = apn;
+            h.Call("BTN_SEND_MAINFORM_Click");
+            h.WaitIdle();
+        }
+
         public static string[] LogRows(Harness h)
         {
             return h.Field<ListView>("LV_LOG_MAINFORM").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + "=" + i.SubItems[3].Text).ToArray();
@@ -35,10 +43,7 @@ namespace MiroTor.Tests
         {
             using (Harness h = Connected())
             {
-                h.Call("LL_GTBSI_LinkClicked");
-                h.Form.bsi.TB_APN_GTBSI.Text = "internet";
-                h.Call("BTN_SEND_MAINFORM_Click");
-                h.WaitIdle();
+                SendApn(h, "internet");
                 Assert.Equal(Queries.Concat(new[] { "AT+GTBSI=gv350,internet,,,FFFF$", "AT+ESLP=1" }), h.ReceivedFrom(0));
                 Assert.Contains("Protocol Version:0A0102  Software Version:GV350 R01A01V01", h.Field<ToolStripStatusLabel>("LB_DEVINFO").Text);
                 Assert.Contains("IMEI:862100012345678", h.Field<ToolStripStatusLabel>("LB_DEVINFO").Text);
@@ -63,10 +68,7 @@ namespace MiroTor.Tests
         {
             using (Harness h = Connected())
             {
-                h.Call("LL_GTBSI_LinkClicked");
-                h.Form.bsi.TB_APN_GTBSI.Text = "internet";
-                h.Call("BTN_SEND_MAINFORM_Click");
-                h.WaitIdle();
+                SendApn(h, "internet");
                 h.Form.bsi.TB_APN_GTBSI.Text = "other";
                 h.Call("BTN_READ_MAINFORM_Click");
                 h.WaitIdle();
@@ -111,10 +113,7 @@ namespace MiroTor.Tests
         {
             using (Harness h = Connected())
             {
-                h.Call("LL_GTBSI_LinkClicked");
-                h.Form.bsi.TB_APN_GTBSI.Text = "internet";
-                h.Call("BTN_SEND_MAINFORM_Click");
-                h.WaitIdle();
+                SendApn(h, "internet");
                 h.Form.bsi.TB_APN_GTBSI.Text = "other";
                 h.Form.dog.TB_PARAMETERS.Text = "1,2";
                 h.Messages.Clear();
