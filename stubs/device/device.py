@@ -13,8 +13,8 @@ line it receives. It echoes every line, then answers:
   anything else                   ERROR
 A wrong password answers "Password error". A GTCFG write makes its <p1> the password when not
 empty; a GTRTO write whose <p1> is 4 restarts the device: it answers OK, then is silent for 3 s.
-Settings live in memory for one run. Suspended (Ctrl+Z) it answers nothing; resumed, it drops
-what came in meanwhile.
+Settings live in memory for one run. Suspended (kill -STOP) it answers nothing; resumed
+(kill -CONT), it drops what came in meanwhile.
 """
 import argparse
 import os

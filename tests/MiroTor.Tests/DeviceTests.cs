@@ -10,7 +10,7 @@ namespace MiroTor.Tests
     {
         public static readonly string[] Queries = { "AT+ESLP=0", "AT+MCUCMD=1", "AT+MCUCMD=17", "AT+IDVER", "AT+QFCT=0217" };
 
-        public static Harness Connected(string settings = Harness.Settings, string devicePassword = "gv350")
+        internal static Harness Connected(string settings = Harness.Settings, string devicePassword = "gv350")
         {
             Harness h = new Harness(settings, devicePassword);
             h.Connect();
@@ -18,7 +18,7 @@ namespace MiroTor.Tests
             return h;
         }
 
-        public static void Send(Harness h, string link)
+        internal static void Send(Harness h, string link)
         {
             h.Call(link + "_LinkClicked");
             h.Call("BTN_SEND_MAINFORM_Click");
@@ -33,7 +33,7 @@ namespace MiroTor.Tests
             h.WaitIdle();
         }
 
-        public static string[] LogRows(Harness h)
+        internal static string[] LogRows(Harness h)
         {
             return h.Field<ListView>("LV_LOG_MAINFORM").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text + "=" + i.SubItems[3].Text).ToArray();
         }

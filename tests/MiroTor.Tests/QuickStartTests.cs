@@ -23,6 +23,9 @@ namespace MiroTor.Tests
                 h.Form.sri.NUD_HEARTBEAT_GTSRI.Value = 30;
                 Assert.Equal(30, q.NUD_HEARTBEAT_GTQSS.Value);
                 Assert.Equal("AT+GTQSS=gv350,apn1,,,0,2,127.0.0.1,5000,,0,,30,0,0,0,FFFF$", h.Form.CommandTextList["GTQSS"]);
+
+                h.Call("TSMI_QUICKWIZARD_MAINFORM_Click");
+                Assert.Equal(new[] { "Please connect to the serialport first" }, h.Messages);
             }
         }
 
