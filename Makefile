@@ -1,5 +1,5 @@
 # make test: build everything and run the tests; make start: start the device stand-in and the program.
-RUNNER = $(HOME)/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+RUNNER = $(shell dotnet nuget locals global-packages --list | sed "s/^global-packages: //")xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 SHIM = $(CURDIR)/stubs/ptyshim/libptyshim.so
 PORT ?= /dev/ttyUSB0
 # Without a display the program runs under Xvfb.
