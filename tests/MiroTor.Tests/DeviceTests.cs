@@ -134,6 +134,7 @@ namespace MiroTor.Tests
                 List<string> sent = h.ReceivedFrom(n);
                 Assert.Contains("AT+GTDOG=gv350,1,2,FFFF$", sent);
                 Assert.Contains("AT+GTUDF=gv350,31,,FFFF$", sent);
+                Assert.Contains(h.Form.CommandTextList["GTMON"], sent);
                 Assert.DoesNotContain(sent, l => l.StartsWith("AT+GTRTO") || l.StartsWith("AT+GTFVR"));
                 Assert.Equal("Finished to write all the configuration", h.Messages.Last());
                 Assert.Equal(3, h.Messages.Count);
