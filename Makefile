@@ -10,7 +10,7 @@ build:
 	dotnet build tests/MiroTor.Tests -c Release
 
 test: build
-	$(X) env MONO_IOMAP=all LD_PRELOAD=$(SHIM) mono $(RUNNER) tests/MiroTor.Tests/bin/Release/net48/MiroTor.Tests.dll -parallel none
+	timeout 1500 $(X) env MONO_IOMAP=all LD_PRELOAD=$(SHIM) mono $(RUNNER) tests/MiroTor.Tests/bin/Release/net48/MiroTor.Tests.dll -parallel none
 
 start: build
 	python3 stubs/device/device.py --port $(PORT) & DEVICE=$$!; sleep 1; \

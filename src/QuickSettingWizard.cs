@@ -22,6 +22,7 @@ namespace MiroTor
         public AdvanceNumericUpDown NUD_BACKPORT;
         public Button BTN_FINISH;
         private string received = "";
+        private readonly object sync = new object();
 
         public QuickSettingWizard()
         {
@@ -94,7 +95,7 @@ namespace MiroTor
         /// </summary>
         private string Exchange(string command)
         {
-            lock (this)
+            lock (sync)
             {
                 received = "";
             }
@@ -104,7 +105,7 @@ namespace MiroTor
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
-                lock (this)
+                lock (sync)
                 {
                     if (received.Contains("\nOK\r\n") || received.Contains("\nERROR\r\n") || received.Contains("\nPassword error\r\n"))
                     {
@@ -118,7 +119,7 @@ namespace MiroTor
         private void sp_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             string text = Program.mainform.sp.ReadExisting();
-            lock (this)
+            lock (sync)
             {
                 received += text;
             }
