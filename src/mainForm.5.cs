@@ -433,7 +433,7 @@ namespace MiroTor
         }
 
         /// <summary>
-        /// Returns the whole first line containing DEVICE_NAME, with any '\r' left on it, or "N/A".
+        /// Returns the whole first line containing DEVICE_NAME, with the '\r' stripped, or "N/A".
         /// </summary>
         public String GetSoftwareVersion(string str)
         {
@@ -442,15 +442,12 @@ namespace MiroTor
             {
                 if (strs[i].Contains(Program.DEVICE_NAME))
                 {
-                    return strs[i];
+                    return strs[i].Replace("\r", "");
                 }
             }
             return "N/A";
         }
 
-        /// <summary>
-        /// Unlike the software version, the '\r' is stripped here.
-        /// </summary>
         public String GetHardwareVersion(string str)
         {
             string[] strs = str.Split('\n');

@@ -11,10 +11,12 @@ namespace MiroTor.Tests
         [Fact]
         public void SavedConfigurationLoadsBackIntoEveryPage()
         {
-            using (Harness h = new Harness())
+            using (Harness h = DeviceTests.Connected())
             {
                 string path = Path.Combine(h.Dir, "all.GV350");
                 h.Form.dog.TB_PARAMETERS.Text = "1,30";
+                // A Send reads the versions from the device, and the file's header holds them.
+                DeviceTests.Send(h, "LL_GTDOG");
                 h.Form.pin.TB_USIMPIN_GTPIN.Text = "1234";
                 h.Form.sri.TB_MAINIP_GTSRI.Text = "127.0.0.1";
                 h.Form.geo.NUD_INDEX.Value = 2;
