@@ -46,7 +46,7 @@ namespace MiroTor
                 ini.WriteValue("Setting", "QuickWizard", "YES");
                 // CommandBack, CommandTimeout and CommandSlowClock are written only on first run.
                 // If a later edit removes one of them, the reads below get whatever ReadValue
-                // returns for a missing key.
+                // returns for a missing key, "", and the timeout falls back to 10.
                 ini.WriteValue("Setting", "CommandBack", "YES");
                 ini.WriteValue("Setting", "CommandTimeout", "10");
                 ini.WriteValue("Setting", "CommandSlowClock", "NO");
@@ -62,7 +62,8 @@ namespace MiroTor
             else
                 command_slowclock = false;
             //载入命令回复超时时间
-            command_timeout = Convert.ToInt32(ini.ReadValue("Setting", "CommandTimeout"));
+            if (!int.TryParse(ini.ReadValue("Setting", "CommandTimeout"), out command_timeout))
+                command_timeout = 10;
             #endregion
 
             #region 窗口加载事件

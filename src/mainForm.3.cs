@@ -114,10 +114,10 @@ namespace MiroTor
                     new GVMessageBox("Please check the serial port", Program.DEVICE_NAME+" MessageBox", false).ShowDialog();
                 }
                 //连接串口，更新状态栏
-                TSB_CONNECT_MAINFORM.Text = "Disconnect";
+                TSB_CONNECT_MAINFORM.Text = sp.IsOpen ? "Disconnect" : "Connect";
                 com_name.Text = Program.portname;
                 baud_rate.Text = Program.baudrate.ToString();
-                com_status.Text = "Connected";
+                com_status.Text = sp.IsOpen ? "Connected" : "Disconnected";
                 UpdateCommandStatus("");
                 UpdateCommandProgressStatus("");
                 IsReadWriteEnabled();
@@ -674,7 +674,7 @@ namespace MiroTor
             }
             int responsetime = 0;
             // Multi-part controls get 2000 ms to reply; all others get 1000 ms.
-            if (usercontrol.Equals(geo) || usercontrol.Equals(peo) || usercontrol.Equals(tmp) || usercontrol.Equals(udf) || usercontrol.Equals(cmd) || usercontrol.Equals(udf) || usercontrol.Equals(fsc))
+            if (usercontrol.Equals(geo) || usercontrol.Equals(peo) || usercontrol.Equals(tmp) || usercontrol.Equals(udf) || usercontrol.Equals(cmd) || usercontrol.Equals(clt) || usercontrol.Equals(fsc))
             {
                 responsetime = 2000;
             }

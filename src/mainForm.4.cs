@@ -413,107 +413,111 @@ namespace MiroTor
             // are.
             if (File.Exists(path))
             {
-                // The reader is closed only at the end. An exception from any parse call leaves
-                // the file handle open until the reader is collected.
+                // The reader is closed in the finally block, so a parse call that throws does not
+                // leave the file open.
                 StreamReader sr = new StreamReader(path);
-
-                // The first line is the version header written by parameters_write and is skipped
-                // unparsed. A file that lacks that header silently loses its first setting.
-                sr.ReadLine();
-                while (!sr.EndOfStream)
+                try
                 {
-                    string tmp = sr.ReadLine();
-                    // Matching uses Contains, so the first branch whose tag appears anywhere in
-                    // the line wins. A line carrying two tags, for example inside a free text
-                    // field, goes to the earlier branch in this chain.
-                    if (tmp.Contains("GTFFC"))
+                    // The first line is the version header written by parameters_write and is skipped
+                    // unparsed. A file that lacks that header silently loses its first setting.
+                    sr.ReadLine();
+                    while (!sr.EndOfStream)
                     {
-                        ffc.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTGEO"))
-                    {
-                        geo.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTPEO"))
-                    {
-                        peo.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTRMD"))
-                    {
-                        rmd.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTTMP"))
-                    {
-                        // Here the local string tmp hides the field of the same name, so "this."
-                        // is needed to reach the control. Writing tmp.ParseCommandText_Locol would
-                        // not compile against a string.
-                        this.tmp.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTIOB"))
-                    {
-                        iob.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTURT"))
-                    {
-                        urt.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTCLT"))
-                    {
-                        clt.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTFSC"))
-                    {
-                        fsc.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTGLM"))
-                    {
-                        glm.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTCMD"))
-                    {
-                        cmd.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTUDF"))
-                    {
-                        udf.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTOUT"))
-                    {
-                        Out.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTIDA"))
-                    {
-                        ida.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTWLT"))
-                    {
-                        wlt.ParseCommandText_Locol(tmp);
-                    }
-                    else if (tmp.Contains("GTRTO"))
-                    {
-                        // These tags are read back but intentionally not applied. They are still
-                        // consumed here so they never fall through to the generic dispatch below.
-                        ;//do noting
-                    }
-                    else if (tmp.Contains("GTDAT"))
-                    {
-                        ;//do noting
-                    }
-                    else if (tmp.Contains("GTMUP"))
-                    {
-                        ;//do noting
-                    }
-                    else
-                    {
-                        // Lines with no dedicated branch are routed by the five characters after a
-                        // three-character prefix, which must be a key of GetUCList, and the line
-                        // is passed on with a leading comma. A line shorter than eight characters
-                        // throws, and an unknown key throws KeyNotFoundException and aborts the
-                        // rest of the load.
-                        ParseCommandTextList[GetUCList[tmp.Substring(3, 5)]].Invoke("," + tmp);
+                        string tmp = sr.ReadLine();
+                        // Matching uses Contains, so the first branch whose tag appears anywhere in
+                        // the line wins. A line carrying two tags, for example inside a free text
+                        // field, goes to the earlier branch in this chain.
+                        if (tmp.Contains("GTFFC"))
+                        {
+                            ffc.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTGEO"))
+                        {
+                            geo.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTPEO"))
+                        {
+                            peo.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTRMD"))
+                        {
+                            rmd.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTTMP"))
+                        {
+                            // Here the local string tmp hides the field of the same name, so "this."
+                            // is needed to reach the control. Writing tmp.ParseCommandText_Locol would
+                            // not compile against a string.
+                            this.tmp.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTIOB"))
+                        {
+                            iob.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTURT"))
+                        {
+                            urt.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTCLT"))
+                        {
+                            clt.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTFSC"))
+                        {
+                            fsc.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTGLM"))
+                        {
+                            glm.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTCMD"))
+                        {
+                            cmd.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTUDF"))
+                        {
+                            udf.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTOUT"))
+                        {
+                            Out.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTIDA"))
+                        {
+                            ida.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTWLT"))
+                        {
+                            wlt.ParseCommandText_Locol(tmp);
+                        }
+                        else if (tmp.Contains("GTRTO"))
+                        {
+                            // These tags are read back but intentionally not applied. They are still
+                            // consumed here so they never fall through to the generic dispatch below.
+                            ;//do noting
+                        }
+                        else if (tmp.Contains("GTDAT"))
+                        {
+                            ;//do noting
+                        }
+                        else if (tmp.Contains("GTMUP"))
+                        {
+                            ;//do noting
+                        }
+                        else if (tmp.Length >= 8 && GetUCList.ContainsKey(tmp.Substring(3, 5)))
+                        {
+                            // Lines with no dedicated branch are routed by the five characters after a
+                            // three-character prefix, which must be a key of GetUCList, and the line
+                            // is passed on with a leading comma. A shorter line, such as an empty
+                            // one, or an unknown key is skipped.
+                            ParseCommandTextList[GetUCList[tmp.Substring(3, 5)]].Invoke("," + tmp);
+                        }
                     }
                 }
-                sr.Close();
+                finally
+                {
+                    sr.Close();
+                }
             }
         }
 

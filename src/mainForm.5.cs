@@ -259,15 +259,15 @@ namespace MiroTor
 
         #region Utlity
         /// <summary>
-        /// Rebuilds the comma list with field 0 set to its text before the first '=' followed
-        /// directly by Program.password. The other fields are copied unchanged.
+        /// Rebuilds the comma list with field 0 set to its text up to the first '=' followed by
+        /// Program.password. The other fields are copied unchanged.
         /// </summary>
         private string ReplacePassword(string str)
         {
             string temp = "";
             string[] str_strs = str.Split(',');
             string[] str_strs1 = str_strs[0].Split('=');
-            str_strs[0] = str_strs1[0] + Program.password;
+            str_strs[0] = str_strs1[0] + "=" + Program.password;
             for (int i = 0; i < str_strs.Length; i++)
             {
                 temp += str_strs[i];
@@ -402,7 +402,10 @@ namespace MiroTor
                 str_temp = str_temp.Remove(str_temp.Length - 2);
                 str_temp = '[' + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "] " + str_temp.Replace("\n", ("\n[" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "] ")) + '\n';
             }
-            str_savelog += str_temp;
+            lock (savelog_lock)
+            {
+                str_savelog += str_temp;
+            }
             try
             {
                 // When the raw view is open, it also gets each formatted chunk at once.
@@ -1056,8 +1059,11 @@ namespace MiroTor
         /// </summary>
         private void SAVELOG_TIMER_Tick(object sender, EventArgs e)
         {
-            savelog_alltime(str_savelog);
-            str_savelog = "";
+            lock (savelog_lock)
+            {
+                savelog_alltime(str_savelog);
+                str_savelog = "";
+            }
         }
 
         private void savelog_alltime(String str)

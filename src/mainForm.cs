@@ -74,6 +74,8 @@ namespace MiroTor
         /// </summary>
         private string str_showlog = "";
         private string str_savelog = "";
+        /// <summary>The port's thread appends to str_savelog while the save-log timer empties it.</summary>
+        private readonly object savelog_lock = new object();
         private string str_temp = "";
         private int operate_all_configuration;
         /// <summary>

@@ -29,6 +29,10 @@ namespace MiroTor.Tests
                 h.Call("TSB_SAVEALL_MAINFORM_Click");
                 Assert.Equal("Save successfully", h.Messages.Last());
                 Assert.StartsWith("Manage Tool Version:GV350 Manage Tool", File.ReadLines(path).First());
+                // An empty line and an unknown tag are skipped, and the lines after them still load.
+                var lines = File.ReadAllLines(path).ToList();
+                lines.InsertRange(1, new[] { "", "AT+GTXYZ=gv350,FFFF$" });
+                File.WriteAllLines(path, lines);
 
                 h.Restart();
                 Assert.Equal("AT+GTDOG=gv350,,FFFF$", h.Form.CommandTextList["GTDOG"]);

@@ -10,8 +10,10 @@ namespace MiroTor.Tests
         [Fact]
         public void EveryLinkShowsItsPageAndCommandText()
         {
-            using (Harness h = new Harness())
+            // A Config.ini without CommandTimeout starts with the first run's value.
+            using (Harness h = new Harness(Harness.Settings.Replace("CommandTimeout=3\n", "")))
             {
+                Assert.Equal(10, h.Form.command_timeout);
                 Panel panel5 = h.Form.panel5;
                 var links = h.Form.Controls.Find("xPanderPanelList1", true)[0].Controls.Cast<Control>()
                     .SelectMany(p => p.Controls[0].Controls.OfType<LinkLabel>()).Where(l => l.Name.StartsWith("LL_GT") && l.Visible).ToList();
